@@ -7,21 +7,21 @@ namespace LegatoVDI_Web.Model
 {
     public class PolicyItem
     {
-        public int ShowPolicyID { get; set; }
-        public string ShowPolicyName { get; set; }
-        public string ShowPermission { get; set; }
-        public string ShowResolution { get; set; }
-        public string ShowSound { get; set; }
-        public string ShowAutoUpdate { get; set; }
-        public string ShowPolicyClipBoard { get; set; }
-        public string ShowPolicyDrive { get; set; }
-        public string ShowPerformanceString { get; set; }
+        [XmlAttribute] public int ShowPolicyID { get; set; }
+        [XmlAttribute] public string ShowPolicyName { get; set; }
+        [XmlAttribute] public string ShowPermission { get; set; }
+        [XmlAttribute] public string ShowResolution { get; set; }
+        [XmlAttribute] public string ShowSound { get; set; }
+        [XmlAttribute] public string ShowAutoUpdate { get; set; }
+        [XmlAttribute] public string ShowPolicyClipBoard { get; set; }
+        [XmlAttribute] public string ShowPolicyDrive { get; set; }
+        [XmlAttribute] public string ShowPerformanceString { get; set; }
     }
 
     public class GroupItem
     {
-        public string ShowGUID { get; set; }
-        public string ShowGroupName { get; set; }
+        [XmlAttribute] public string ShowGUID { get; set; }
+        [XmlAttribute] public string ShowGroupName { get; set; }
     }
 
     public static class PolicyModel
