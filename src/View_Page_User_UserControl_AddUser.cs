@@ -89,8 +89,7 @@ public class View_Page_User_UserControl_AddUser : System.Web.UI.UserControl
         {
             // A value that is not a whole number makes Convert.ToInt32 throw; the empty catch then
             // leaves the policy labels as they were.
-            string kValue = e.Value;
-                    SetPolicyTable(Convert.ToInt32(kValue));
+            SetPolicyTable(Convert.ToInt32(e.Value));
 
         }
         catch
